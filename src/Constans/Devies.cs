@@ -153,7 +153,7 @@ namespace ZalviRex.Constans
             // tax.
             return Connection.AfichResult("select d.id,CASE (c.RS) WHEN '' THEN Trim(c.nom ||\" \"|| c.prenom) ELSE c.RS END,"
                 + "d.dateDevie,d.etrecmd,idClt,d.sujet,"
-                + "(select Sum(Qte*price+(Qte*price*tva/100)) from T_PrdDevie prd where prd.id=d.id) "
+                + "(select Sum(Qte*price+(Qte*price*tva/100)) from T_PrdDevie prd where prd.idDevie=d.id) "
                 + "from T_Devies d, T_Client c "
                 + "where d.idClt=c.id "
                 + "order by d.id desc");
@@ -172,7 +172,7 @@ namespace ZalviRex.Constans
             else
             return Connection.AfichResult("select  d.id,CASE (c.RS) WHEN '' THEN Trim(c.nom ||\" \"|| c.prenom) ELSE c.RS END,"
                 + "d.dateDevie,d.etrecmd,idClt,d.sujet,"
-                + "(select Sum(Qte*price+(Qte*price*tva/100)) from T_PrdDevie prd where prd.id=d.id) "
+                + "(select Sum(Qte*price+(Qte*price*tva/100)) from T_PrdDevie prd where prd.idDevie=d.id) "
                 + "from T_Devies d, T_Client c "
                 + "where d.idClt=c.id and d.id||c.nom||c.prenom||c.RS||d.sujet like '%"+ txt.Trim().Replace("'", "''") +"%' "
                 + "order by d.id desc");

@@ -102,14 +102,14 @@ namespace ZalviRex.Constans
         public static void Commande(int idCmd)
         {
 
-            string path1 = System.IO.Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.System)) + Program.commandesPath;
+            string path1 = System.IO.Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData)) + Program.commandesPath;
             if (!System.IO.Directory.Exists(path1))
             {
                 System.IO.Directory.CreateDirectory(path1);
             }
             // The file name is the id plus today's date, for example 12_05_03_2024.pdf. Printing
             // the same id again on the same day overwrites the earlier file.
-            string path = System.IO.Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.System)) + Program.commandesPath +"\\" + idCmd + "_" + DateTime.Now.ToString("dd_MM_yyyy") + ".pdf";
+            string path = System.IO.Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData)) + Program.commandesPath +"\\" + idCmd + "_" + DateTime.Now.ToString("dd_MM_yyyy") + ".pdf";
             DataTable table1 = Connection.AfichResult("select pc.produit, pc.Qte, pc.price, pc.tva, pc.price*pc.Qte from T_PrdCmd pc where pc.idCmd=" + idCmd);
             imprimer(COMMANDE, table1, idCmd, path);
 
@@ -121,12 +121,12 @@ namespace ZalviRex.Constans
             // An invoice lists the lines of its delivery note, using the delivered quantity bp.qte
             // rather than the ordered quantity.
             int idBonde = Factures.GetFacureWithID(idFac).IdBonde;
-           string path1 = System.IO.Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.System)) + Program.facturesPath;
+           string path1 = System.IO.Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData)) + Program.facturesPath;
             if (!System.IO.Directory.Exists(path1))
             {
                 System.IO.Directory.CreateDirectory(path1);
             }
-           string  path = System.IO.Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.System)) + Program.facturesPath +"\\"+ idFac+"_" + DateTime.Now.ToString("dd_MM_yyyy") + ".pdf";
+           string  path = System.IO.Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData)) + Program.facturesPath +"\\"+ idFac+"_" + DateTime.Now.ToString("dd_MM_yyyy") + ".pdf";
             // The query selects five columns, in the order the data rows are laid out under the
             // five header cells set in imprimer.
             DataTable table1 = Connection.AfichResult("select pc.produit, bp.qte, pc.price, pc.tva, pc.price*bp.qte from T_PrdCmd pc,T_BondePrd bp where pc.id=bp.idPrdCmd and bp.idBonde=" + idBonde);
@@ -136,23 +136,23 @@ namespace ZalviRex.Constans
         public static void Devie(int idDevi)
         {
             
-            string path1 = System.IO.Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.System)) + Program.deviesPath;
+            string path1 = System.IO.Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData)) + Program.deviesPath;
             if (!System.IO.Directory.Exists(path1))
             {
                 System.IO.Directory.CreateDirectory(path1);
             }
-           string path = System.IO.Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.System)) + Program.deviesPath +"\\"+ idDevi + "_" + DateTime.Now.ToString("dd_MM_yyyy") + ".pdf";
+           string path = System.IO.Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData)) + Program.deviesPath +"\\"+ idDevi + "_" + DateTime.Now.ToString("dd_MM_yyyy") + ".pdf";
             DataTable table1 = Connection.AfichResult("select pc.produit, pc.Qte, pc.price, pc.tva, pc.price*pc.Qte from T_PrdDevie pc where pc.idDevie=" + idDevi);
             imprimer(DEVIE, table1, idDevi, path);
         }
         public static void BondeL(int idBonde)
         {
-            string path1 = System.IO.Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.System)) + Program.livraisonPath;
+            string path1 = System.IO.Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData)) + Program.livraisonPath;
             if (!System.IO.Directory.Exists(path1))
             {
                 System.IO.Directory.CreateDirectory(path1);
             }
-            string path = System.IO.Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.System)) + Program.livraisonPath +"\\"+ idBonde + "_" + DateTime.Now.ToString("dd_MM_yyyy") + ".pdf";
+            string path = System.IO.Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData)) + Program.livraisonPath +"\\"+ idBonde + "_" + DateTime.Now.ToString("dd_MM_yyyy") + ".pdf";
             // Only three columns are selected. This matches the three-column header and widths
             // used for BONDE in imprimer.
             DataTable table1 = Connection.AfichResult("select pc.produit,pc.Qte,bp.qte from T_BondePrd bp, T_PrdCmd pc where bp.idPrdCmd=pc.id and idBonde =" + idBonde);
@@ -263,7 +263,7 @@ namespace ZalviRex.Constans
 
                
                 BaseFont bfTimes = BaseFont.CreateFont(BaseFont.HELVETICA, BaseFont.CP1252, false);
-                Font times = new Font(bfTimes, 12, Font.BOLD, BaseColor.BLACK);
+                Font times = new Font(bfTimes, 12, Font.BOLD, new BaseColor(0, 0, 0));
 
                  //----------- For BLANK PAPER FORMAT
                 if (Imprimer.ReadFromBinaryFile<bool>())
@@ -316,8 +316,8 @@ namespace ZalviRex.Constans
                 }
 
                 iTextSharp.text.Paragraph client_info = new iTextSharp.text.Paragraph();
-                Font cambria_sm_bold = new Font(null, 9, Font.BOLD, BaseColor.BLACK);
-                Font cambria_sm_normal = new Font(null, 9, Font.NORMAL, BaseColor.BLACK);
+                Font cambria_sm_bold = new Font(null, 9, Font.BOLD, new BaseColor(0, 0, 0));
+                Font cambria_sm_normal = new Font(null, 9, Font.NORMAL, new BaseColor(0, 0, 0));
 
                 client_info.Alignment = Element.ALIGN_LEFT;
                 client_info.Add(new Chunk("\nClient     : ", cambria_sm_bold));
@@ -375,34 +375,34 @@ namespace ZalviRex.Constans
                 PdfPTable table = new PdfPTable(dtblTable.Columns.Count);
                 table.WidthPercentage = 100;
                 table.HorizontalAlignment = Element.ALIGN_CENTER;
-                Font headerTable = new Font(null, 10, Font.BOLD, BaseColor.WHITE);
+                Font headerTable = new Font(null, 10, Font.BOLD, new BaseColor(255, 255, 255));
                 if (TypeDocumment != BONDE)
                 {
                     PdfPCell cell = new PdfPCell();
                     cell.PaddingBottom = 10f;
                     cell.PaddingLeft = 5f;
-                    cell.BackgroundColor=BaseColor.GRAY;
+                    cell.BackgroundColor=new BaseColor(128, 128, 128);
                     cell.AddElement(new Chunk("Désignations", headerTable));
                     table.AddCell(cell);
                     cell = new PdfPCell();
                     cell.PaddingLeft = 20f;
-                    cell.BackgroundColor = BaseColor.GRAY;
+                    cell.BackgroundColor = new BaseColor(128, 128, 128);
                     cell.AddElement(new Chunk("Quantité", headerTable));
                     table.AddCell(cell);
                     cell = new PdfPCell();
                     cell.PaddingLeft = 6f;
-                    cell.BackgroundColor = BaseColor.GRAY;
+                    cell.BackgroundColor = new BaseColor(128, 128, 128);
                     cell.AddElement(new Chunk("Prix U.HT (" + devise + ")", headerTable));
                     table.AddCell(cell);
                     cell = new PdfPCell();
                     cell.PaddingLeft = 30f;
-                    cell.BackgroundColor = BaseColor.GRAY;
+                    cell.BackgroundColor = new BaseColor(128, 128, 128);
                     cell.AddElement(new Chunk("TVA", headerTable));
 
                     table.AddCell(cell);
                     cell = new PdfPCell();
                     cell.PaddingLeft = 6f;
-                    cell.BackgroundColor = BaseColor.GRAY;
+                    cell.BackgroundColor = new BaseColor(128, 128, 128);
                     cell.AddElement(new Chunk("Prix T.HT (" + devise + ")", headerTable));
                     table.AddCell(cell);
 
@@ -416,17 +416,17 @@ namespace ZalviRex.Constans
                     PdfPCell cell = new PdfPCell();
                     cell.PaddingBottom = 10f;
                     cell.PaddingLeft = 5f;
-                    cell.BackgroundColor = BaseColor.GRAY;
+                    cell.BackgroundColor = new BaseColor(128, 128, 128);
                     cell.AddElement(new Chunk("Désignation", headerTable));
                     table.AddCell(cell);
                     cell = new PdfPCell();
                     cell.PaddingLeft = 5f;
-                    cell.BackgroundColor = BaseColor.GRAY;
+                    cell.BackgroundColor = new BaseColor(128, 128, 128);
                     cell.AddElement(new Chunk("Quantité à commander", headerTable));
                     table.AddCell(cell);
                     cell = new PdfPCell();
                     cell.PaddingLeft = 28f;
-                    cell.BackgroundColor = BaseColor.GRAY;
+                    cell.BackgroundColor = new BaseColor(128, 128, 128);
                     iTextSharp.text.Paragraph p = new iTextSharp.text.Paragraph("Quantié à livrer", headerTable);
                     cell.AddElement(p);
                     
@@ -434,7 +434,7 @@ namespace ZalviRex.Constans
                     table.SetWidths(new int[] { 30, 15, 15 });
                 }
                 
-                Font textTable = new Font(null, 8, Font.NORMAL, BaseColor.BLACK);
+                Font textTable = new Font(null, 8, Font.NORMAL, new BaseColor(0, 0, 0));
 
                 // The footer is attached only after the header, client block and column headers
                 // have been added. It therefore draws on the end of the first page and every later
@@ -493,7 +493,7 @@ namespace ZalviRex.Constans
                         DataTable dtblPayemts = Connection.AfichResult("select p.datePayement,p.price ,t.type from T_Payements p,T_TypePayement t where p.typePayement=t.id and p.idFacture=" + id);
                         if (dtblPayemts.Rows.Count > 0)
                         {
-                            textTable = new Font(null, 8, Font.BOLD, BaseColor.WHITE);
+                            textTable = new Font(null, 8, Font.BOLD, new BaseColor(255, 255, 255));
                             PdfPTable headerTableListPayement = new PdfPTable(2);
                             PdfPTable tablePayements = new PdfPTable(dtblPayemts.Columns.Count);
                             headerTableListPayement.WidthPercentage = 100;
@@ -502,24 +502,24 @@ namespace ZalviRex.Constans
                             PdfPCell cellP = new PdfPCell();
                             cellP.PaddingBottom = 10f;
                             cellP.PaddingLeft = 5f;
-                            cellP.BackgroundColor = BaseColor.GRAY;
+                            cellP.BackgroundColor = new BaseColor(128, 128, 128);
                             cellP.AddElement(new Chunk("Date de paiement", textTable));
                             tablePayements.AddCell(cellP);
                             cellP = new PdfPCell();
 
                             cellP.PaddingLeft = 5f;
-                            cellP.BackgroundColor = BaseColor.GRAY;
+                            cellP.BackgroundColor = new BaseColor(128, 128, 128);
                             cellP.AddElement(new Chunk("Prix (" + devise + ")", textTable));
                             tablePayements.AddCell(cellP);
 
                             cellP = new PdfPCell();
 
                             cellP.PaddingLeft = 5f;
-                            cellP.BackgroundColor = BaseColor.GRAY;
+                            cellP.BackgroundColor = new BaseColor(128, 128, 128);
                             cellP.AddElement(new Chunk("Type de paiement", textTable));
                             tablePayements.AddCell(cellP);
 
-                            textTable = new Font(null, 8, Font.NORMAL, BaseColor.BLACK);
+                            textTable = new Font(null, 8, Font.NORMAL, new BaseColor(0, 0, 0));
                             k = 0;
                             while (k < dtblPayemts.Rows.Count)
                             {
@@ -608,7 +608,7 @@ namespace ZalviRex.Constans
                }
 
                 iTextSharp.text.Paragraph remarq = new iTextSharp.text.Paragraph();
-                cambria_sm_normal = new Font(Font.FontFamily.TIMES_ROMAN, 11, Font.NORMAL, BaseColor.BLACK);
+                cambria_sm_normal = new Font(Font.TIMES_ROMAN, 11, Font.NORMAL, new BaseColor(0, 0, 0));
                 remarq.Add(new Chunk("\n" + remarque, cambria_sm_normal));
                 doc.Add(remarq);
                 // The document must be closed before the writer and stream so the PDF is fully
@@ -686,7 +686,7 @@ namespace ZalviRex.Constans
         {
             // Despite the method name, the setting is stored as XML. FileMode.Create replaces the
             // file unless append is requested.
-            string filePath = System.IO.Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.System)) + Program.dataBasePath +"\\setting";
+            string filePath = System.IO.Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData)) + Program.dataBasePath +"\\setting";
             using (Stream stream = File.Open(filePath, append ? FileMode.Append : FileMode.Create))
             {
                 var serializer = new System.Xml.Serialization.XmlSerializer(typeof(T));
@@ -697,7 +697,7 @@ namespace ZalviRex.Constans
         {
             try
             {
-                string filePath = System.IO.Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.System)) + Program.dataBasePath + "\\setting";
+                string filePath = System.IO.Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData)) + Program.dataBasePath + "\\setting";
                 using (Stream stream = File.Open(filePath, FileMode.Open))
                 {
                     var serializer = new System.Xml.Serialization.XmlSerializer(typeof(T));
@@ -707,7 +707,7 @@ namespace ZalviRex.Constans
             catch
             {
                 WriteToBinaryFile(true);
-                string filePath = System.IO.Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.System)) + Program.dataBasePath + "\\setting";
+                string filePath = System.IO.Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData)) + Program.dataBasePath + "\\setting";
                 using (Stream stream = File.Open(filePath, FileMode.Open))
                 {
                     var serializer = new System.Xml.Serialization.XmlSerializer(typeof(T));

@@ -143,7 +143,7 @@ namespace ZalviRex.Constans
         }
         public static bool Add(string libelle, string disc, double qte, string expDate, double sellePrice, double buyPrice, int idUnite, int idFr, int idtva, string dateSell, string reference, string proDate, int idCate, int idImp, string image)
         {
-            SQLiteCommand cmd = new SQLiteCommand("insert into T_Produits (libelle, disc, qte, expDate, sellPrice, buyPrice, unite, idFr, idtva, active, dateSell, reference, idCate, idImp) values (@libelle, @disc, @qte, @expDate, @sellPrice, @buyPrice, @unite, @idFr, @idtva, @active, @dateSell, @reference, @idCate, @idImp)");
+            SQLiteCommand cmd = new SQLiteCommand("insert into T_Produits (libelle, disc, qte, expDate, sellPrice, buyPrice, unite, idFr, idtva, active, dateSell, reference, proDate, idCate, idImp) values (@libelle, @disc, @qte, @expDate, @sellPrice, @buyPrice, @unite, @idFr, @idtva, @active, @dateSell, @reference, @proDate, @idCate, @idImp)");
             cmd.Parameters.Add("@libelle", DbType.String).Value = libelle;
             cmd.Parameters.Add("@disc", DbType.String).Value = disc;
             cmd.Parameters.Add("@qte", DbType.String).Value = qte.ToString().Replace(',', '.');
@@ -282,7 +282,7 @@ namespace ZalviRex.Constans
         }
         public static DataTable SerchProduits(string txt)
         {
-            SQLiteCommand cmd = new SQLiteCommand("select id, libelle, qte, expDate,sellPrice from T_Produits where libelle+disc like '%' || @txt || '%'");
+            SQLiteCommand cmd = new SQLiteCommand("select id, libelle, qte, expDate,sellPrice from T_Produits where libelle||disc like '%' || @txt || '%'");
             cmd.Parameters.Add("@txt", DbType.String).Value = txt ?? "";
             DataTable rs = Connection.AfichResult(cmd);
             rs.Columns[0].ColumnMapping = MappingType.Hidden;
@@ -431,7 +431,7 @@ namespace ZalviRex.Constans
         }
         private static string chargeImage(string sourcePath)
         {
-            string pathName = Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.System))+Program.produitsImagesPath;
+            string pathName = Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData))+Program.produitsImagesPath;
             Random rad = new Random();
             int id = rad.Next(2000, 999999999);
             string source = Path.Combine(sourcePath);

@@ -107,7 +107,7 @@ namespace ZalviRex.Constans
         }
         public static bool AddUser(string username, string pass)
         {
-            SQLiteCommand cmd = new SQLiteCommand("insert into user  (username, pass) values(@username, @pass) ");
+            SQLiteCommand cmd = new SQLiteCommand("insert into T_usrs (login, nom, mdp, role) values(@username, @username, @pass, '2') ");
             cmd.Parameters.Add("@username", DbType.String).Value = username;
             cmd.Parameters.Add("@pass", DbType.String).Value = pass;
             return Connection.ExecuteQuery(cmd);
@@ -159,7 +159,7 @@ namespace ZalviRex.Constans
         }
         public static User getUserById(int id)
         {
-            SQLiteCommand cmd = new SQLiteCommand("select * from user where id = @id");
+            SQLiteCommand cmd = new SQLiteCommand("select * from T_usrs where id = @id");
             cmd.Parameters.Add("@id", DbType.String).Value = id;
             DataTable rs = Connection.AfichResult(cmd);
             if (rs.Rows.Count > 0)
@@ -173,11 +173,11 @@ namespace ZalviRex.Constans
 
         public static void inserDefault()
         {
-            SQLiteCommand cmd = new SQLiteCommand("select * from user");
+            SQLiteCommand cmd = new SQLiteCommand("select * from T_usrs");
             DataTable rs = Connection.AfichResult(cmd);
             if (rs.Rows.Count == 0)
             {
-                cmd = new SQLiteCommand("insert into user(username, pass) values ('calranix','shtadmin')");
+                cmd = new SQLiteCommand("insert into T_usrs(login, nom, mdp, role) values ('calranix','calranix','shtadmin','1')");
                 Connection.ExecuteQuery(cmd);
             }
         }

@@ -280,6 +280,7 @@ namespace ZalviRex.Forms
             this.xTxtCommande.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
             this.xTxtCommande.FormattingEnabled = true;
             this.xTxtCommande.Name = "xTxtCommande";
+            this.xTxtCommande.SelectedIndexChanged += new System.EventHandler(this.xTxtDevie_SelectedIndexChanged);
             // 
             // xTxtRemarque
             // 
@@ -332,6 +333,7 @@ namespace ZalviRex.Forms
             // 
             resources.ApplyResources(this.xTxtQte, "xTxtQte");
             this.xTxtQte.Name = "xTxtQte";
+            this.xTxtQte.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.xTxtQte_KeyPress);
             // 
             // xTxtPd
             // 

@@ -394,7 +394,7 @@ namespace ZalviRex.Forms
         private string chargeImage(string sourcePath, string fileName)
         {
 
-            string drv = System.IO.Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.System));
+            string drv = System.IO.Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData));
             //To save on local disk
             string targetPath = drv + Program.chargeImagesPath;
 
@@ -426,7 +426,7 @@ namespace ZalviRex.Forms
                 }
             }
             // The returned path is rebuilt with the same count that the successful copy used.
-            return targetPath + "\\" + fileName + "_" + count + ".jpg";
+            return System.IO.Path.Combine(targetPath, fileName + "_" + count + ".jpg");
         }
         #endregion
 

@@ -223,7 +223,7 @@ namespace ZalviRex.Forms {
         private void btnMinimizeImages_Click( object sender, EventArgs e ) {
             // The folder sits on the root of the system drive, e.g. "C:\" followed by
             // Program.produitsImagesPath.
-            string produitsImagesPath = Path.GetPathRoot( Environment.GetFolderPath( Environment.SpecialFolder.System ) ) +
+            string produitsImagesPath = Path.GetPathRoot( Environment.GetFolderPath( Environment.SpecialFolder.CommonApplicationData ) ) +
                                            Program.produitsImagesPath;
 
             System.Data.DataTable photos = Produits.ListPhotos();
@@ -464,6 +464,7 @@ namespace ZalviRex.Forms {
             btnMinimizeImages.ForeColor = Color.White;
             btnMinimizeImages.Name = "btnMinimizeImages";
             btnMinimizeImages.UseVisualStyleBackColor = false;
+            btnMinimizeImages.Click += new EventHandler( btnMinimizeImages_Click );
             // 
             // pictureBox1
             // 
@@ -489,6 +490,7 @@ namespace ZalviRex.Forms {
             resources.ApplyResources( xBtnChanger, "xBtnChanger" );
             xBtnChanger.Name = "xBtnChanger";
             xBtnChanger.UseVisualStyleBackColor = false;
+            xBtnChanger.Click += new EventHandler( xBtnChanger_Click );
             // 
             // xImgLogo
             // 

@@ -1,7 +1,5 @@
 using ZalviRex.ControlUser;
 using ZalviRex.Constans;
-using ZalviRex.Controller;
-using ZalviRex.Modal;
 using ZalviRex.Properties.Translations;
 using System;
 using System.Data;
@@ -331,6 +329,7 @@ namespace ZalviRex.Forms
             this.btnFermer.TabIndex = 12;
             this.btnFermer.Text = "إغلاق";
             this.btnFermer.UseVisualStyleBackColor = false;
+            this.btnFermer.Click += new System.EventHandler(this.btnFermer_Click);
             // 
             // panel2
             // 
@@ -481,6 +480,7 @@ namespace ZalviRex.Forms
             this.Name = "F_UserAdmin";
             this.Text = "F_UserAdmin";
             this.Load += new System.EventHandler(this.F_UserAdmin_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.F_Client_FormClosed);
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();
             this.panel2.ResumeLayout(false);
