@@ -1,0 +1,99 @@
+using System;
+using System.Data;
+using SQLite = System.Data.SQLite;
+
+namespace ZalviRex.Constans
+{
+    /// <summary>
+    /// Delivery note of T_Bonde, made from an order; its lines are in T_BondePrd.
+    /// </summary>
+    class Bonde
+    {
+        private int id;
+        private int idCmd;
+        private int idClt;
+        private string date;
+        private string sujet;
+        private string remarque;
+
+        public int Id { get { return id; } }
+        public int IdCmd { get { return idCmd; } }
+        public int IdClt { get { return idClt; } }
+        public string Date { get { return date; } }
+        public string Sujet { get { return sujet; } }
+        public string Remarque { get { return remarque; } }
+
+        public Bonde() { }
+
+        public Bonde(int id, int idCmd, int idClt, string date, string sujet, string remarque)
+        {
+            this.id = id;
+            this.idCmd = idCmd;
+            this.idClt = idClt;
+            this.date = date;
+            this.sujet = sujet;
+            this.remarque = remarque;
+        }
+
+        /// <summary>
+        /// The note is dated now.
+        /// </summary>
+        public static bool Add(int idCmd, string sujet, string remarque, int idClt)
+        {
+            SQLite.SQLiteCommand cmd = new SQLite.SQLiteCommand("insert into T_Bonde (idCmd, idClt, dateBonde, sujet, remarque) values (@idCmd, @idClt, @dateBonde, @sujet, @remarque)");
+            cmd.Parameters.Add("@idCmd", DbType.Int32).Value = idCmd;
+            cmd.Parameters.Add("@idClt", DbType.Int32).Value = idClt;
+            cmd.Parameters.Add("@dateBonde", DbType.String).Value = DateTime.Now.ToString(Parametre.dateFormat);
+            cmd.Parameters.Add("@sujet", DbType.String).Value = sujet;
+            cmd.Parameters.Add("@remarque", DbType.String).Value = remarque;
+            return Connection.ExecuteQuery(cmd);
+        }
+
+        private static Bonde FromRow(DataTable dt)
+        {
+            if (dt.Rows.Count == 0)
+                return new Bonde();
+            DataRow r = dt.Rows[0];
+            return new Bonde(Convert.ToInt32(r[0]), Convert.ToInt32(r[1]), Convert.ToInt32(r[2]), r[3].ToString(), r[4].ToString(), r[5].ToString());
+        }
+
+        /// <summary>
+        /// The newest note; Id 0 when there is none.
+        /// </summary>
+        public static Bonde LastInsert()
+        {
+            return FromRow(Connection.AfichResult("select * from T_Bonde order by id desc limit 1"));
+        }
+
+        public static Bonde BondeWithId(int id)
+        {
+            return FromRow(Connection.AfichResult("select * from T_Bonde where id=" + id));
+        }
+
+        /// <summary>
+        /// Notes newest first: id, client name, date, order, subject.
+        /// </summary>
+        public static DataTable ListBonde()
+        {
+            return Connection.AfichResult("select b.id, CASE (c.RS) WHEN '' THEN Trim(c.nom ||' '|| c.prenom) ELSE c.RS END as client, b.dateBonde, b.idCmd, b.sujet "
+                + "from T_Bonde b, T_Client c where b.idClt=c.id order by b.id desc");
+        }
+
+        // Totals over the delivered quantities at the order lines' prices; a note without lines
+        // sums to NULL, and converting that throws.
+        public static double TotalHT(int idBonde)
+        {
+            return Convert.ToDouble(Connection.AfichResult("select Sum(bp.qte*pc.price) from T_BondePrd bp, T_PrdCmd pc where bp.idPrdCmd=pc.id and bp.idBonde=" + idBonde).Rows[0][0]);
+        }
+
+        public static double TotalTTC(int idBonde)
+        {
+            return Convert.ToDouble(Connection.AfichResult("select Sum(bp.qte*pc.price+(bp.qte*pc.price*pc.tva/100)) from T_BondePrd bp, T_PrdCmd pc where bp.idPrdCmd=pc.id and bp.idBonde=" + idBonde).Rows[0][0]);
+        }
+
+        public static double TotalTVA(int idBonde)
+        {
+            return Convert.ToDouble(Connection.AfichResult("select Sum(bp.qte*pc.price*pc.tva/100) from T_BondePrd bp, T_PrdCmd pc where bp.idPrdCmd=pc.id and bp.idBonde=" + idBonde).Rows[0][0]);
+        }
+    }
+}
