@@ -8,7 +8,7 @@ namespace ZalviRex.Tests
     public class LoginTests : Base
     {
         [Fact]
-        public void LeCompteParDefautOuvreLeMenuAdministrateur()
+        public void LeCompteParDefautOuvreLeMenuAdministrateurPuisSeDeconnecte()
         {
             Connecter("calranix", "shtadmin");
 
@@ -20,6 +20,28 @@ namespace ZalviRex.Tests
             Menu("menuDeconnexion").PerformClick();
             Assert.True(F_Menu.frmMenu.IsDisposed);
             Assert.True(User.frmLogin.Visible);
+        }
+
+        [Fact]
+        public void UnMauvaisMotDePasseEstRefuse()
+        {
+            User.frmLogin = new F_Login();
+            User.frmLogin.Show();
+
+            Assert.Equal(new[] { "Nom d'utilisateur ou mot de passe incorrect." }, Messages(() => User.Login("calranix", "faux")));
+            Assert.Null(User.CurentUser);
+            Assert.True(User.frmLogin.Visible);
+        }
+
+        [Fact]
+        public void UneBaseNeuveRecoitSesTablesUneLigneDeParametresEtUnSeulCompteParDefaut()
+        {
+            Assert.True(File.Exists("/" + Program.dataBasePath + "/ZalviRex.db"));
+            Assert.Equal(25.0, Nombre("select count(*) from sqlite_master where type='table' and name not like 'sqlite%'"));
+            Assert.Equal(0, Parametre.GetPArametres().Defaultdevise);
+
+            User.inserDefault();
+            Assert.Equal(1.0, Nombre("select count(*) from T_usrs"));
         }
     }
 }
