@@ -15,7 +15,8 @@ namespace ZalviRex.Constans
             string dossier = Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData)) + Program.dataBasePath;
             string fichier = Path.Combine(dossier, "ZalviRex.db");
             bool nouvelle = !File.Exists(fichier);
-            Directory.CreateDirectory(dossier);
+            if (nouvelle)
+                Directory.CreateDirectory(dossier);
             SQLiteConnection cnx = new SQLiteConnection("Data Source=" + fichier);
             cnx.Open();
             if (nouvelle)

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -47,17 +48,8 @@ namespace ZalviRex.Tests
                 Menu("menuDeconnexion").PerformClick();
             if (User.frmLogin != null)
                 User.frmLogin.Dispose();
-            foreach (Form frm in new FormCollectionCopy())
+            foreach (Form frm in Application.OpenForms.Cast<Form>().ToList())
                 frm.Dispose();
-        }
-
-        private class FormCollectionCopy : System.Collections.Generic.List<Form>
-        {
-            public FormCollectionCopy()
-            {
-                foreach (Form frm in Application.OpenForms)
-                    Add(frm);
-            }
         }
 
         /// <summary>
@@ -71,7 +63,7 @@ namespace ZalviRex.Tests
             {
                 timer.Tick += (sender, e) =>
                 {
-                    foreach (Form frm in new FormCollectionCopy())
+                    foreach (Form frm in Application.OpenForms.Cast<Form>().ToList())
                         if (frm.GetType().Name == "MessageBoxForm" && frm.Visible)
                         {
                             textes.Add(Champ<string>(frm, "msgbox_text"));
