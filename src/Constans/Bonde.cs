@@ -49,7 +49,7 @@ namespace ZalviRex.Constans
             return Connection.ExecuteQuery(cmd);
         }
 
-        private static Bonde FromRow(DataTable dt)
+        private static Bonde PremiereLigne(DataTable dt)
         {
             if (dt.Rows.Count == 0)
                 return new Bonde();
@@ -62,12 +62,12 @@ namespace ZalviRex.Constans
         /// </summary>
         public static Bonde LastInsert()
         {
-            return FromRow(Connection.AfichResult("select * from T_Bonde order by id desc limit 1"));
+            return PremiereLigne(Connection.AfichResult("select * from T_Bonde order by id desc limit 1"));
         }
 
         public static Bonde BondeWithId(int id)
         {
-            return FromRow(Connection.AfichResult("select * from T_Bonde where id=" + id));
+            return PremiereLigne(Connection.AfichResult("select * from T_Bonde where id=" + id));
         }
 
         /// <summary>
