@@ -46,10 +46,8 @@ namespace ZalviRex.Tests
         {
             if (F_Menu.frmMenu != null && !F_Menu.frmMenu.IsDisposed)
                 Menu("menuDeconnexion").PerformClick();
-            if (User.frmLogin != null)
-                User.frmLogin.Dispose();
             foreach (Form frm in Application.OpenForms.Cast<Form>().ToList())
-                frm.Dispose();
+                frm.Close();
         }
 
         /// <summary>

@@ -16,13 +16,19 @@ namespace ZalviRex.Tests
             Assert.True(F_Menu.frmMenu.Visible);
             Assert.False(User.frmLogin.Visible);
             Assert.True(Menu("menuAdmin").Visible);
-            foreach (string entree in new[] { "menuBonde", "menuListBonde", "menuListCmd", "menuCharge", "menuListCharge", "menuFournisseur", "menuUsers", "menuParametre" })
-                Menu(entree).PerformClick();
-            Assert.Equal(8, F_Menu.frmMenu.MdiChildren.Length);
 
-            Menu("menuDeconnexion").PerformClick();
-            Assert.True(F_Menu.frmMenu.IsDisposed);
-            Assert.True(User.frmLogin.Visible);
+            for (int connexion = 0; connexion < 2; connexion++)
+            {
+                if (connexion == 1)
+                    User.Login("calranix", "shtadmin");
+                foreach (string entree in new[] { "menuBonde", "menuListBonde", "menuListCmd", "menuCharge", "menuListCharge", "menuFournisseur", "menuUsers", "menuParametre" })
+                    Menu(entree).PerformClick();
+                Assert.Equal(8, F_Menu.frmMenu.MdiChildren.Length);
+
+                Menu("menuDeconnexion").PerformClick();
+                Assert.True(F_Menu.frmMenu.IsDisposed);
+                Assert.True(User.frmLogin.Visible);
+            }
         }
 
         [Fact]
