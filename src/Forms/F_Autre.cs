@@ -27,9 +27,6 @@ namespace ZalviRex.Forms
             Aficher();
         }
 
-        /// <summary>
-        /// Refills this list and the currency pickers of the open settings screens.
-        /// </summary>
         private void Aficher()
         {
             if (Type_Autre == DEVISE)
@@ -38,6 +35,15 @@ namespace ZalviRex.Forms
                 lstAutre.DisplayMember = "devise";
                 lstAutre.ValueMember = "id";
             }
+        }
+
+        /// <summary>
+        /// After an add or a delete: this list and the currency pickers of the open settings
+        /// screens. Reloading a picker clears its choice, so opening the dialog alone does not.
+        /// </summary>
+        private void Actualiser()
+        {
+            Aficher();
             foreach (F_Parametre frm in Application.OpenForms.OfType<F_Parametre>())
                 frm.ChargeItemsTypeDevise();
         }
@@ -49,7 +55,7 @@ namespace ZalviRex.Forms
             if (Type_Autre == DEVISE)
                 TypeDevise.Add(xTxtValeur.Text.Trim());
             xTxtValeur.Clear();
-            Aficher();
+            Actualiser();
             if (exit)
                 Close();
         }
@@ -60,7 +66,7 @@ namespace ZalviRex.Forms
                 return;
             if (Type_Autre == DEVISE)
                 new TypeDevise(Convert.ToInt32(lstAutre.SelectedValue), lstAutre.Text).Delete();
-            Aficher();
+            Actualiser();
         }
 
         #region Windows Form Designer generated code
