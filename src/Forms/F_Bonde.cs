@@ -106,24 +106,25 @@ namespace ZalviRex.Forms
                 }
                 if (bonde != null)
                 {
-                    for (int i = 0; i < dgvCmd.Rows.Count; i++)
+                    DataTable lignes = BondePrd.GetListBondesPrdWithidBonde(bonde.Id);
+                    for (int i = 0; i < lignes.Rows.Count; i++)
                     {
-                        BondePrd b = BondePrd.GetBondePrdWithId(Convert.ToInt32(dgvCmd[1, i].Value));
-                            Produits prd = Produits.produitWithId(PrdCmd.GetProduitCmdWithID(Convert.ToInt32(dgvCmd[0, i].Value)).IdPrd);
+                        BondePrd b = BondePrd.GetBondePrdWithId(Convert.ToInt32(lignes.Rows[i][0]));
+                            Produits prd = Produits.produitWithId(PrdCmd.GetProduitCmdWithID(Convert.ToInt32(lignes.Rows[i][2])).IdPrd);
                             if (prd.Id != Produits.serviceID)
                             {
-                                // Edit path, first pass: for every row, take back the stock
-                                // movement of the quantity saved on this note before (column 1
-                                // holds the note-line id), so the second pass can apply the new
-                                // quantities from a clean base. Running the passes in the other
-                                // order, or only one of them, would count the old quantity twice
-                                // or not at all.
+                                // Edit path, first pass: for every line stored on this note
+                                // (column 0 the note line, column 2 the order line), take back
+                                // its stock movement, including lines removed from the grid, so
+                                // the second pass can apply the new quantities from a clean base.
+                                // Running the passes in the other order, or only one of them,
+                                // would count the old quantity twice or not at all.
                                 prd.UpDateQte(-b.Qte);
                             }
                         }
                    // The note's lines are dropped and re-added below instead of updated in place;
                    // the reversal above must already have read them, because after this call
-                   // column 1 no longer points to stored lines.
+                   // they are gone.
                    BondePrd.DeleteWithBonde(bonde.Id);
                     for (int i = 0; i < dgvCmd.Rows.Count; i++)
                     {
@@ -334,8 +335,8 @@ namespace ZalviRex.Forms
 
         private void xTxtDevie_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Ignored while CommandesItems is rebinding the list.
-            if (CmdGo)
+            // Ignored while CommandesItems is rebinding the list, and when the selection is cleared.
+            if (CmdGo && xTxtCommande.SelectedIndex >= 0)
             {
                 cmd = Commandes.GetCommadeWithId(Convert.ToInt32(xTxtCommande.SelectedValue));
                 StartCommade(cmd);

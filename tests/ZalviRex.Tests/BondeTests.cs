@@ -58,7 +58,31 @@ namespace ZalviRex.Tests
         }
 
         [Fact]
-        public void UneQuantiteAuDelaDuResteEstRefusee()
+        public void UneLigneRetireeEnModificationRendSonStock()
+        {
+            RemplirCommande();
+            Assert.True(Produits.Add("Colle", "sac", 30, "", 20, 10, 0, 0, 0, "", "COL", "", 0, 0, ""));
+            Executer("insert into T_PrdCmd (idCmd, idPrd, Qte, price, tva, produit) values (1, 3, 10, 20, 20, 'Colle')");
+            Bonde.Add(1, "Salle de bain", "", 1);
+            BondePrd.Add(1, 2, 4);
+            BondePrd.Add(1, 3, 10);
+            Produits.produitWithId(2).UpDateQte(4);
+            Connecter("calranix", "shtadmin");
+            Menu("menuListBonde").PerformClick();
+            Champ<Button>(F_Menu.frmListBonde, "xBtnModifier").PerformClick();
+            F_Bonde bonde = Ouverte<F_Bonde>();
+            DataGridView grille = Champ<DataGridView>(bonde, "dgvCmd");
+            Appeler(bonde, "dgvCmd_CellContentClick", grille, new DataGridViewCellEventArgs(7, 1));
+            Champ<Button>(bonde, "xBtnValider").PerformClick();
+
+            Assert.Equal(40.0, Produits.produitWithId(3).Quantite);
+            Assert.Equal(6.0, Produits.produitWithId(2).Quantite);
+            Assert.Equal(10.0, BondePrd.GetQuntiteReste(3));
+            Assert.Equal(4.0, Nombre("select sum(qte) from T_BondePrd where idBonde=1"));
+        }
+
+        [Fact]
+        public void UneQuantiteAuDelaDuResteEstRefuseeEtAnnulerVideLeBon()
         {
             RemplirCommande();
             Connecter("calranix", "shtadmin");
@@ -71,6 +95,10 @@ namespace ZalviRex.Tests
             Assert.Equal(new[] { Strings.Deliver_quantity_message }, Livrer(bonde, 1, "5"));
             Assert.Equal(4.0, Convert.ToDouble(Champ<DataGridView>(bonde, "dgvCmd")[5, 1].Value));
             Assert.Equal(new[] { Strings.Enter_quantity_message }, Livrer(bonde, 1, "0"));
+
+            Champ<Button>(bonde, "xBtnAnuller").PerformClick();
+            Assert.Empty(Champ<DataGridView>(bonde, "dgvCmd").Rows);
+            Assert.Equal("", Champ<TextBox>(bonde, "xTxtClt").Text);
         }
 
         [Fact]
