@@ -179,12 +179,14 @@ namespace ZalviRex.Constans
         }
 
         /// <summary>
-        /// Both date arguments are ignored; the query text is fixed.
+        /// Quotes dated from date1 to date2, both included (text in Parametre.dateFormat), newest first.
         /// </summary>
         public static System.Data.DataTable RechercherWithDate (string date1,string date2)
         {
-
-           return Connection.AfichResult("select * from T_Devies where dateDevie > #2018/01/01#  order by id desc");
+            SQLite.SQLiteCommand cmd = new SQLite.SQLiteCommand("select * from T_Devies where dateDevie between @date1 and @date2 order by id desc");
+            cmd.Parameters.Add("@date1", System.Data.DbType.String).Value = date1;
+            cmd.Parameters.Add("@date2", System.Data.DbType.String).Value = date2;
+            return Connection.AfichResult(cmd);
         }
        
         public static Devies GetDevieWithID(int id)

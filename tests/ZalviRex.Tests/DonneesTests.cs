@@ -41,6 +41,10 @@ namespace ZalviRex.Tests
             Assert.False(Devies.IsCommande(2));
             Assert.True(devis.Update(1, "2026-11-22 10:00", "Cuisine et salon", ""));
             Assert.Equal("Cuisine et salon", Devies.GetDevieWithID(1).Sujet);
+
+            Assert.True(Devies.Add(1, "2026-12-05 14:00", "Salon", ""));
+            Assert.True(Devies.Add(1, "2026-12-20 09:00", "Garage", ""));
+            Assert.Equal("Salon", Devies.RechercherWithDate("2026-12-01 00:00", "2026-12-10 23:59").Rows.Cast<DataRow>().Single()[3]);
         }
 
         [Fact]
