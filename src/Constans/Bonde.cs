@@ -67,7 +67,9 @@ namespace ZalviRex.Constans
 
         public static Bonde BondeWithId(int id)
         {
-            return PremiereLigne(Connection.AfichResult("select * from T_Bonde where id=" + id));
+            SQLite.SQLiteCommand cmd = new SQLite.SQLiteCommand("select * from T_Bonde where id=@id");
+            cmd.Parameters.Add("@id", DbType.Int32).Value = id;
+            return PremiereLigne(Connection.AfichResult(cmd));
         }
 
         /// <summary>
@@ -83,17 +85,23 @@ namespace ZalviRex.Constans
         // sums to NULL, and converting that throws.
         public static double TotalHT(int idBonde)
         {
-            return Convert.ToDouble(Connection.AfichResult("select Sum(bp.qte*pc.price) from T_BondePrd bp, T_PrdCmd pc where bp.idPrdCmd=pc.id and bp.idBonde=" + idBonde).Rows[0][0]);
+            SQLite.SQLiteCommand cmd = new SQLite.SQLiteCommand("select Sum(bp.qte*pc.price) from T_BondePrd bp, T_PrdCmd pc where bp.idPrdCmd=pc.id and bp.idBonde=@idBonde");
+            cmd.Parameters.Add("@idBonde", DbType.Int32).Value = idBonde;
+            return Convert.ToDouble(Connection.AfichResult(cmd).Rows[0][0]);
         }
 
         public static double TotalTTC(int idBonde)
         {
-            return Convert.ToDouble(Connection.AfichResult("select Sum(bp.qte*pc.price+(bp.qte*pc.price*pc.tva/100)) from T_BondePrd bp, T_PrdCmd pc where bp.idPrdCmd=pc.id and bp.idBonde=" + idBonde).Rows[0][0]);
+            SQLite.SQLiteCommand cmd = new SQLite.SQLiteCommand("select Sum(bp.qte*pc.price+(bp.qte*pc.price*pc.tva/100)) from T_BondePrd bp, T_PrdCmd pc where bp.idPrdCmd=pc.id and bp.idBonde=@idBonde");
+            cmd.Parameters.Add("@idBonde", DbType.Int32).Value = idBonde;
+            return Convert.ToDouble(Connection.AfichResult(cmd).Rows[0][0]);
         }
 
         public static double TotalTVA(int idBonde)
         {
-            return Convert.ToDouble(Connection.AfichResult("select Sum(bp.qte*pc.price*pc.tva/100) from T_BondePrd bp, T_PrdCmd pc where bp.idPrdCmd=pc.id and bp.idBonde=" + idBonde).Rows[0][0]);
+            SQLite.SQLiteCommand cmd = new SQLite.SQLiteCommand("select Sum(bp.qte*pc.price*pc.tva/100) from T_BondePrd bp, T_PrdCmd pc where bp.idPrdCmd=pc.id and bp.idBonde=@idBonde");
+            cmd.Parameters.Add("@idBonde", DbType.Int32).Value = idBonde;
+            return Convert.ToDouble(Connection.AfichResult(cmd).Rows[0][0]);
         }
     }
 }

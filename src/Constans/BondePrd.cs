@@ -39,13 +39,17 @@ namespace ZalviRex.Constans
         /// </summary>
         public static BondePrd GetBondePrdWithId(int id)
         {
-            DataRow r = Connection.AfichResult("select * from T_BondePrd where id=" + id).Rows[0];
+            SQLite.SQLiteCommand cmd = new SQLite.SQLiteCommand("select * from T_BondePrd where id=@id");
+            cmd.Parameters.Add("@id", DbType.Int32).Value = id;
+            DataRow r = Connection.AfichResult(cmd).Rows[0];
             return new BondePrd(id, Convert.ToInt32(r[1]), Convert.ToInt32(r[2]), Convert.ToDouble(r[3]));
         }
 
         public static bool DeleteWithBonde(int idBonde)
         {
-            return Connection.ExecuteQuery("delete from T_BondePrd where idBonde=" + idBonde);
+            SQLite.SQLiteCommand cmd = new SQLite.SQLiteCommand("delete from T_BondePrd where idBonde=@idBonde");
+            cmd.Parameters.Add("@idBonde", DbType.Int32).Value = idBonde;
+            return Connection.ExecuteQuery(cmd);
         }
 
         /// <summary>
@@ -53,12 +57,16 @@ namespace ZalviRex.Constans
         /// </summary>
         public static double GetQuntiteReste(int idPrdCmd)
         {
-            return Convert.ToDouble(Connection.AfichResult("select pc.Qte - ifnull((select Sum(bp.qte) from T_BondePrd bp where bp.idPrdCmd=pc.id), 0) from T_PrdCmd pc where pc.id=" + idPrdCmd).Rows[0][0]);
+            SQLite.SQLiteCommand cmd = new SQLite.SQLiteCommand("select pc.Qte - ifnull((select Sum(bp.qte) from T_BondePrd bp where bp.idPrdCmd=pc.id), 0) from T_PrdCmd pc where pc.id=@idPrdCmd");
+            cmd.Parameters.Add("@idPrdCmd", DbType.Int32).Value = idPrdCmd;
+            return Convert.ToDouble(Connection.AfichResult(cmd).Rows[0][0]);
         }
 
         public static DataTable GetListBondesPrdWithidBonde(int idBonde)
         {
-            return Connection.AfichResult("select * from T_BondePrd where idBonde=" + idBonde + " order by id");
+            SQLite.SQLiteCommand cmd = new SQLite.SQLiteCommand("select * from T_BondePrd where idBonde=@idBonde order by id");
+            cmd.Parameters.Add("@idBonde", DbType.Int32).Value = idBonde;
+            return Connection.AfichResult(cmd);
         }
     }
 }

@@ -55,7 +55,9 @@ namespace ZalviRex.Constans
         /// </summary>
         public static Clients getClientWithId(int id)
         {
-            DataTable dt = Connection.AfichResult("select * from T_Client where id=" + id);
+            SQLite.SQLiteCommand cmd = new SQLite.SQLiteCommand("select * from T_Client where id=@id");
+            cmd.Parameters.Add("@id", DbType.Int32).Value = id;
+            DataTable dt = Connection.AfichResult(cmd);
             DataRow r = dt.Rows[0];
             return new Clients(id, r[1].ToString(), r[2].ToString(), r[3].ToString(), r[4].ToString(), Convert.ToInt32(r[5]), r[6].ToString(), r[7].ToString());
         }

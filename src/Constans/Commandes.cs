@@ -39,7 +39,9 @@ namespace ZalviRex.Constans
         /// </summary>
         public static Commandes GetCommadeWithId(int id)
         {
-            DataTable dt = Connection.AfichResult("select * from T_Commands where id=" + id);
+            SQLite.SQLiteCommand cmd = new SQLite.SQLiteCommand("select * from T_Commands where id=@id");
+            cmd.Parameters.Add("@id", DbType.Int32).Value = id;
+            DataTable dt = Connection.AfichResult(cmd);
             return new Commandes(id, Convert.ToInt32(dt.Rows[0][1]), dt.Rows[0][2].ToString(), dt.Rows[0][3].ToString(), dt.Rows[0][4].ToString(), Convert.ToInt32(dt.Rows[0][5]));
         }
 
@@ -66,17 +68,23 @@ namespace ZalviRex.Constans
         // As for quotes, an order without lines sums to NULL, and converting that throws.
         public static double TotalHT(int idCmd)
         {
-            return Convert.ToDouble(Connection.AfichResult("select Sum(Qte*price) from T_PrdCmd where idCmd=" + idCmd).Rows[0][0]);
+            SQLite.SQLiteCommand cmd = new SQLite.SQLiteCommand("select Sum(Qte*price) from T_PrdCmd where idCmd=@idCmd");
+            cmd.Parameters.Add("@idCmd", DbType.Int32).Value = idCmd;
+            return Convert.ToDouble(Connection.AfichResult(cmd).Rows[0][0]);
         }
 
         public static double TotalTTC(int idCmd)
         {
-            return Convert.ToDouble(Connection.AfichResult("select Sum(Qte*price+(Qte*price*tva/100)) from T_PrdCmd where idCmd=" + idCmd).Rows[0][0]);
+            SQLite.SQLiteCommand cmd = new SQLite.SQLiteCommand("select Sum(Qte*price+(Qte*price*tva/100)) from T_PrdCmd where idCmd=@idCmd");
+            cmd.Parameters.Add("@idCmd", DbType.Int32).Value = idCmd;
+            return Convert.ToDouble(Connection.AfichResult(cmd).Rows[0][0]);
         }
 
         public static double TotalTVA(int idCmd)
         {
-            return Convert.ToDouble(Connection.AfichResult("select Sum(Qte*price*tva/100) from T_PrdCmd where idCmd=" + idCmd).Rows[0][0]);
+            SQLite.SQLiteCommand cmd = new SQLite.SQLiteCommand("select Sum(Qte*price*tva/100) from T_PrdCmd where idCmd=@idCmd");
+            cmd.Parameters.Add("@idCmd", DbType.Int32).Value = idCmd;
+            return Convert.ToDouble(Connection.AfichResult(cmd).Rows[0][0]);
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using SQLite = System.Data.SQLite;
 
 namespace ZalviRex.Constans
 {
@@ -28,7 +29,9 @@ namespace ZalviRex.Constans
         /// </summary>
         public static Factures GetFacureWithID(int id)
         {
-            DataRow r = Connection.AfichResult("select * from T_Factures where id=" + id).Rows[0];
+            SQLite.SQLiteCommand cmd = new SQLite.SQLiteCommand("select * from T_Factures where id=@id");
+            cmd.Parameters.Add("@id", DbType.Int32).Value = id;
+            DataRow r = Connection.AfichResult(cmd).Rows[0];
             return new Factures(id, Convert.ToInt32(r["idBonde"]), r["dateFacture"].ToString());
         }
     }

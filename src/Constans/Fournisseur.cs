@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using SQLite = System.Data.SQLite;
 
 namespace ZalviRex.Constans
 {
@@ -31,7 +32,9 @@ namespace ZalviRex.Constans
         /// </summary>
         public static Fournisseur FournisseurWithID(int id)
         {
-            DataTable dt = Connection.AfichResult("select id, nom, prenom, RS from T_Fournisseur where id=" + id);
+            SQLite.SQLiteCommand cmd = new SQLite.SQLiteCommand("select id, nom, prenom, RS from T_Fournisseur where id=@id");
+            cmd.Parameters.Add("@id", DbType.Int32).Value = id;
+            DataTable dt = Connection.AfichResult(cmd);
             if (dt.Rows.Count == 0)
                 return new Fournisseur(id, "", "", "");
             return new Fournisseur(id, dt.Rows[0][1].ToString(), dt.Rows[0][2].ToString(), dt.Rows[0][3].ToString());

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using SQLite = System.Data.SQLite;
 
 namespace ZalviRex.Constans
 {
@@ -41,7 +42,9 @@ namespace ZalviRex.Constans
 
         public static DataTable listPrdCmdWithIdCmd(int idCmd)
         {
-            return Connection.AfichResult("select * from T_PrdCmd where idCmd=" + idCmd + " order by id");
+            SQLite.SQLiteCommand cmd = new SQLite.SQLiteCommand("select * from T_PrdCmd where idCmd=@idCmd order by id");
+            cmd.Parameters.Add("@idCmd", DbType.Int32).Value = idCmd;
+            return Connection.AfichResult(cmd);
         }
 
         /// <summary>
@@ -49,7 +52,9 @@ namespace ZalviRex.Constans
         /// </summary>
         public static PrdCmd GetProduitCmdWithID(int id)
         {
-            DataRow r = Connection.AfichResult("select * from T_PrdCmd where id=" + id).Rows[0];
+            SQLite.SQLiteCommand cmd = new SQLite.SQLiteCommand("select * from T_PrdCmd where id=@id");
+            cmd.Parameters.Add("@id", DbType.Int32).Value = id;
+            DataRow r = Connection.AfichResult(cmd).Rows[0];
             return new PrdCmd(id, Convert.ToInt32(r[1]), Convert.ToInt32(r[2]), Convert.ToDouble(r[3]), Convert.ToDouble(r[4]), Convert.ToDouble(r[5]), r[6].ToString(), r[7].ToString());
         }
     }

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using SQLite = System.Data.SQLite;
 
 namespace ZalviRex.Constans
 {
@@ -25,7 +26,9 @@ namespace ZalviRex.Constans
         /// </summary>
         public static Villes getVilleWithID(int id)
         {
-            DataTable dt = Connection.AfichResult("select * from T_Villes where id=" + id);
+            SQLite.SQLiteCommand cmd = new SQLite.SQLiteCommand("select * from T_Villes where id=@id");
+            cmd.Parameters.Add("@id", DbType.Int32).Value = id;
+            DataTable dt = Connection.AfichResult(cmd);
             return new Villes(id, dt.Rows.Count > 0 ? dt.Rows[0][1].ToString() : "");
         }
     }
