@@ -36,16 +36,26 @@ namespace ZalviRex.Constans
         }
 
         /// <summary>
-        /// The note is dated now.
+        /// The date is text in Parametre.dateFormat.
         /// </summary>
-        public static bool Add(int idCmd, string sujet, string remarque, int idClt)
+        public static bool Add(int idCmd, string sujet, string remarque, int idClt, string date)
         {
             SQLite.SQLiteCommand cmd = new SQLite.SQLiteCommand("insert into T_Bonde (idCmd, idClt, dateBonde, sujet, remarque) values (@idCmd, @idClt, @dateBonde, @sujet, @remarque)");
             cmd.Parameters.Add("@idCmd", DbType.Int32).Value = idCmd;
             cmd.Parameters.Add("@idClt", DbType.Int32).Value = idClt;
-            cmd.Parameters.Add("@dateBonde", DbType.String).Value = DateTime.Now.ToString(Parametre.dateFormat);
+            cmd.Parameters.Add("@dateBonde", DbType.String).Value = date;
             cmd.Parameters.Add("@sujet", DbType.String).Value = sujet;
             cmd.Parameters.Add("@remarque", DbType.String).Value = remarque;
+            return Connection.ExecuteQuery(cmd);
+        }
+
+        public bool Update(string date, string sujet, string remarque)
+        {
+            SQLite.SQLiteCommand cmd = new SQLite.SQLiteCommand("update T_Bonde set dateBonde = @dateBonde, sujet = @sujet, remarque = @remarque where id = @id");
+            cmd.Parameters.Add("@dateBonde", DbType.String).Value = date;
+            cmd.Parameters.Add("@sujet", DbType.String).Value = sujet;
+            cmd.Parameters.Add("@remarque", DbType.String).Value = remarque;
+            cmd.Parameters.Add("@id", DbType.Int32).Value = id;
             return Connection.ExecuteQuery(cmd);
         }
 
@@ -82,24 +92,24 @@ namespace ZalviRex.Constans
         }
 
         // Totals over the delivered quantities at the order lines' prices; a note without lines
-        // sums to NULL, and converting that throws.
+        // totals 0.
         public static double TotalHT(int idBonde)
         {
-            SQLite.SQLiteCommand cmd = new SQLite.SQLiteCommand("select Sum(bp.qte*pc.price) from T_BondePrd bp, T_PrdCmd pc where bp.idPrdCmd=pc.id and bp.idBonde=@idBonde");
+            SQLite.SQLiteCommand cmd = new SQLite.SQLiteCommand("select ifnull(Sum(bp.qte*pc.price), 0) from T_BondePrd bp, T_PrdCmd pc where bp.idPrdCmd=pc.id and bp.idBonde=@idBonde");
             cmd.Parameters.Add("@idBonde", DbType.Int32).Value = idBonde;
             return Convert.ToDouble(Connection.AfichResult(cmd).Rows[0][0]);
         }
 
         public static double TotalTTC(int idBonde)
         {
-            SQLite.SQLiteCommand cmd = new SQLite.SQLiteCommand("select Sum(bp.qte*pc.price+(bp.qte*pc.price*pc.tva/100)) from T_BondePrd bp, T_PrdCmd pc where bp.idPrdCmd=pc.id and bp.idBonde=@idBonde");
+            SQLite.SQLiteCommand cmd = new SQLite.SQLiteCommand("select ifnull(Sum(bp.qte*pc.price+(bp.qte*pc.price*pc.tva/100)), 0) from T_BondePrd bp, T_PrdCmd pc where bp.idPrdCmd=pc.id and bp.idBonde=@idBonde");
             cmd.Parameters.Add("@idBonde", DbType.Int32).Value = idBonde;
             return Convert.ToDouble(Connection.AfichResult(cmd).Rows[0][0]);
         }
 
         public static double TotalTVA(int idBonde)
         {
-            SQLite.SQLiteCommand cmd = new SQLite.SQLiteCommand("select Sum(bp.qte*pc.price*pc.tva/100) from T_BondePrd bp, T_PrdCmd pc where bp.idPrdCmd=pc.id and bp.idBonde=@idBonde");
+            SQLite.SQLiteCommand cmd = new SQLite.SQLiteCommand("select ifnull(Sum(bp.qte*pc.price*pc.tva/100), 0) from T_BondePrd bp, T_PrdCmd pc where bp.idPrdCmd=pc.id and bp.idBonde=@idBonde");
             cmd.Parameters.Add("@idBonde", DbType.Int32).Value = idBonde;
             return Convert.ToDouble(Connection.AfichResult(cmd).Rows[0][0]);
         }

@@ -65,24 +65,24 @@ namespace ZalviRex.Constans
             return Connection.ExecuteQuery(cmd);
         }
 
-        // As for quotes, an order without lines sums to NULL, and converting that throws.
+        // As for quotes, an order without lines totals 0.
         public static double TotalHT(int idCmd)
         {
-            SQLite.SQLiteCommand cmd = new SQLite.SQLiteCommand("select Sum(Qte*price) from T_PrdCmd where idCmd=@idCmd");
+            SQLite.SQLiteCommand cmd = new SQLite.SQLiteCommand("select ifnull(Sum(Qte*price), 0) from T_PrdCmd where idCmd=@idCmd");
             cmd.Parameters.Add("@idCmd", DbType.Int32).Value = idCmd;
             return Convert.ToDouble(Connection.AfichResult(cmd).Rows[0][0]);
         }
 
         public static double TotalTTC(int idCmd)
         {
-            SQLite.SQLiteCommand cmd = new SQLite.SQLiteCommand("select Sum(Qte*price+(Qte*price*tva/100)) from T_PrdCmd where idCmd=@idCmd");
+            SQLite.SQLiteCommand cmd = new SQLite.SQLiteCommand("select ifnull(Sum(Qte*price+(Qte*price*tva/100)), 0) from T_PrdCmd where idCmd=@idCmd");
             cmd.Parameters.Add("@idCmd", DbType.Int32).Value = idCmd;
             return Convert.ToDouble(Connection.AfichResult(cmd).Rows[0][0]);
         }
 
         public static double TotalTVA(int idCmd)
         {
-            SQLite.SQLiteCommand cmd = new SQLite.SQLiteCommand("select Sum(Qte*price*tva/100) from T_PrdCmd where idCmd=@idCmd");
+            SQLite.SQLiteCommand cmd = new SQLite.SQLiteCommand("select ifnull(Sum(Qte*price*tva/100), 0) from T_PrdCmd where idCmd=@idCmd");
             cmd.Parameters.Add("@idCmd", DbType.Int32).Value = idCmd;
             return Convert.ToDouble(Connection.AfichResult(cmd).Rows[0][0]);
         }

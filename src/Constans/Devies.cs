@@ -215,20 +215,20 @@ namespace ZalviRex.Constans
 
         public static double TotalHT (int idDevie)
         {
-            // A quote without lines sums to NULL, and converting that throws.
-            return  Convert.ToDouble( Connection.AfichResult("select Sum(Qte*price) from T_PrdDevie where idDevie=" + idDevie).Rows[0][0]);
+            // A quote without lines totals 0.
+            return  Convert.ToDouble( Connection.AfichResult("select ifnull(Sum(Qte*price), 0) from T_PrdDevie where idDevie=" + idDevie).Rows[0][0]);
         }
 
         public static double TotalTTC(int idDevie)
         {
             // TTC per line is Qte*price plus tax; 2 at 100 with 20% gives 240.
-            return Convert.ToDouble(Connection.AfichResult("select Sum(Qte*price+(Qte*price*tva/100)) from T_PrdDevie where idDevie=" + idDevie).Rows[0][0]);
+            return Convert.ToDouble(Connection.AfichResult("select ifnull(Sum(Qte*price+(Qte*price*tva/100)), 0) from T_PrdDevie where idDevie=" + idDevie).Rows[0][0]);
         }
 
         public static double TotalTVA(int idDevie)
         {
             // Only the tax part; 2 at 100 with 20% gives 40.
-            return Convert.ToDouble(Connection.AfichResult("select Sum(Qte*price*tva/100) from T_PrdDevie where idDevie="+idDevie).Rows[0][0]);
+            return Convert.ToDouble(Connection.AfichResult("select ifnull(Sum(Qte*price*tva/100), 0) from T_PrdDevie where idDevie="+idDevie).Rows[0][0]);
         }
     }
 }

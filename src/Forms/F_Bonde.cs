@@ -75,7 +75,7 @@ namespace ZalviRex.Forms
                 bool isSave = false;
                 if (cmd != null) { 
                 string datex = dtpDateCmd.Value.ToString(Parametre.dateFormat);
-                isSave = Bonde.Add(cmd.Id, xTxtSujet.Text, xTxtRemarque.Text, cmd.IdClt);
+                isSave = Bonde.Add(cmd.Id, xTxtSujet.Text, xTxtRemarque.Text, cmd.IdClt, datex);
                 if (isSave)
                 {
                     // The new note's id is read back as the last inserted note; an id of 0 means
@@ -106,6 +106,7 @@ namespace ZalviRex.Forms
                 }
                 if (bonde != null)
                 {
+                    bonde.Update(dtpDateCmd.Value.ToString(Parametre.dateFormat), xTxtSujet.Text, xTxtRemarque.Text);
                     DataTable lignes = BondePrd.GetListBondesPrdWithidBonde(bonde.Id);
                     for (int i = 0; i < lignes.Rows.Count; i++)
                     {
@@ -236,8 +237,9 @@ namespace ZalviRex.Forms
 
         }
         /// <summary>
-        /// Checks the fields for the button pressed: saving needs at least one grid row; adding
-        /// needs a product and a quantity above zero and at most 9999999999.
+        /// Checks the fields for the button pressed: saving needs at least one grid row and a
+        /// quantity to deliver above zero; adding needs a product and a quantity above zero and
+        /// at most 9999999999.
         /// </summary>
         private bool checkChamp(Button btn)
         {
@@ -246,6 +248,11 @@ namespace ZalviRex.Forms
                 if (dgvCmd.Rows.Count == 0)
                 {
                     MessageBox.Show(Strings.Select_product_message, xBtnAjouter.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+                    return false;
+                }
+                if (!BondeIsValide())
+                {
+                    MessageBox.Show(Strings.Enter_quantity_message, xBtnAjouter.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
                     return false;
                 }
 
@@ -259,12 +266,12 @@ namespace ZalviRex.Forms
 
                 }
 
-                else if (string.IsNullOrEmpty(xTxtQte.Text.Trim()) || float.Parse(xTxtQte.Text.Trim().Replace('.', ',')) == 0)
+                else if (string.IsNullOrEmpty(xTxtQte.Text.Trim()) || float.Parse(xTxtQte.Text.Trim().Replace('.', Program.CurentSeparatorDecimal)) == 0)
                 {
                     MessageBox.Show(Strings.Enter_quantity_message, xBtnAjouter.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
                     return false;
                 }
-                else if (float.Parse(xTxtQte.Text.Trim().Replace('.', ',')) > 9999999999 || float.Parse(xTxtQte.Text.Trim().Replace('.', ',')) <= 0)
+                else if (float.Parse(xTxtQte.Text.Trim().Replace('.', Program.CurentSeparatorDecimal)) > 9999999999 || float.Parse(xTxtQte.Text.Trim().Replace('.', Program.CurentSeparatorDecimal)) <= 0)
                 {
                     MessageBox.Show(string.Format(Strings.Quantity_range_message, 0,9999999999), xBtnAjouter.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
                     return false;
@@ -414,7 +421,7 @@ namespace ZalviRex.Forms
         /// Fills the client, subject, remark and grid from an order. Grid columns: 0 order-line id,
         /// 1 note-line id (empty for a new note), 2 product, 3 ordered quantity, 4 quantity
         /// remaining, 5 quantity to deliver, which starts at the full remainder. Any failure while
-        /// loading leaves the grid as far as it got, without a message.
+        /// loading leaves the grid as far as it got and shows its message.
         /// </summary>
         private void StartCommade(Commandes cmd)
         {
@@ -440,7 +447,7 @@ namespace ZalviRex.Forms
                     dgvCmd.Rows.Add(p.Id, "", p.Produit,p.Qte, BondePrd.GetQuntiteReste( p.Id), BondePrd.GetQuntiteReste(p.Id));
                 }
             }
-            catch (Exception) { }
+            catch (Exception exp) { MessageBox.Show(exp.Message); }
         }
         /// <summary>
         /// Fills the form from an existing note; column 1 keeps each note-line id so saving can

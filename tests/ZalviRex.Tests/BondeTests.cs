@@ -36,9 +36,10 @@ namespace ZalviRex.Tests
 
             Assert.Empty(Livrer(bonde, 1, "3"));
             Assert.Equal(3.0, Convert.ToDouble(grille[5, 1].Value));
+            Champ<DateTimePicker>(bonde, "dtpDateCmd").Value = new DateTime(2026, 12, 10, 9, 0, 0);
             Champ<Button>(bonde, "xBtnValider").PerformClick();
 
-            Assert.Equal(1.0, Nombre("select count(*) from T_Bonde where idCmd=1 and idClt=1"));
+            Assert.Equal(1.0, Nombre("select count(*) from T_Bonde where idCmd=1 and idClt=1 and dateBonde='2026-12-10 09:00'"));
             Assert.Equal(5.0, Nombre("select sum(qte) from T_BondePrd where idBonde=1"));
             Assert.Equal(7.0, Produits.produitWithId(2).Quantite);
             Assert.Equal(0.0, Produits.produitWithId(Produits.serviceID).Quantite);
@@ -50,8 +51,10 @@ namespace ZalviRex.Tests
             bonde = Ouverte<F_Bonde>();
             Assert.Equal(3.0, Convert.ToDouble(Champ<DataGridView>(bonde, "dgvCmd")[5, 1].Value));
             Assert.Empty(Livrer(bonde, 1, "1"));
+            Champ<TextBox>(bonde, "xTxtSujet").Text = "Salle de bain, fin";
             Champ<Button>(bonde, "xBtnValider").PerformClick();
 
+            Assert.Equal("Salle de bain, fin", Bonde.BondeWithId(1).Sujet);
             Assert.Equal(3.0, Nombre("select sum(qte) from T_BondePrd where idBonde=1"));
             Assert.Equal(9.0, Produits.produitWithId(2).Quantite);
             Assert.Equal(0.0, Produits.produitWithId(Produits.serviceID).Quantite);
@@ -63,7 +66,7 @@ namespace ZalviRex.Tests
             RemplirCommande();
             Assert.True(Produits.Add("Colle", "sac", 30, "", 20, 10, 0, 0, 0, "", "COL", "", 0, 0, ""));
             Executer("insert into T_PrdCmd (idCmd, idPrd, Qte, price, tva, produit) values (1, 3, 10, 20, 20, 'Colle')");
-            Bonde.Add(1, "Salle de bain", "", 1);
+            Bonde.Add(1, "Salle de bain", "", 1, "2026-12-02 08:00");
             BondePrd.Add(1, 2, 4);
             BondePrd.Add(1, 3, 10);
             Produits.produitWithId(2).UpDateQte(4);
@@ -82,7 +85,7 @@ namespace ZalviRex.Tests
         }
 
         [Fact]
-        public void UneQuantiteAuDelaDuResteEstRefuseeEtAnnulerVideLeBon()
+        public void UneQuantiteAuDelaDuResteOuUnBonSansQuantiteSontRefusesEtAnnulerVideLeBon()
         {
             RemplirCommande();
             Connecter("calranix", "shtadmin");
@@ -99,15 +102,23 @@ namespace ZalviRex.Tests
             Champ<Button>(bonde, "xBtnAnuller").PerformClick();
             Assert.Empty(Champ<DataGridView>(bonde, "dgvCmd").Rows);
             Assert.Equal("", Champ<TextBox>(bonde, "xTxtClt").Text);
+
+            Bonde.Add(1, "Tout", "", 1, "2026-12-02 08:00");
+            BondePrd.Add(1, 1, 2);
+            BondePrd.Add(1, 2, 4);
+            commandes.SelectedIndex = 0;
+            Assert.Equal(new[] { Strings.Enter_quantity_message }, Messages(() => Champ<Button>(bonde, "xBtnValider").PerformClick()));
+            Assert.Equal(1.0, Nombre("select count(*) from T_Bonde"));
+            Assert.Equal(0.0, Nombre("select isEditable from T_Commands where id=1"));
         }
 
         [Fact]
         public void LeResteEtLesTotauxSuiventLesBonsDejaFaits()
         {
             RemplirCommande();
-            Bonde.Add(1, "Premier", "", 1);
+            Bonde.Add(1, "Premier", "", 1, "2026-12-02 08:00");
             BondePrd.Add(1, 2, 1);
-            Bonde.Add(1, "Second", "", 1);
+            Bonde.Add(1, "Second", "", 1, "2026-12-03 08:00");
             BondePrd.Add(2, 2, 2);
             BondePrd.Add(2, 1, 2);
 

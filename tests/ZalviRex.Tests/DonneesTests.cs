@@ -48,19 +48,23 @@ namespace ZalviRex.Tests
         }
 
         [Fact]
-        public void SansDevisLeDernierIdEstZeroEtUnDevisSansLigneNaPasDeTotal()
+        public void SansDevisLeDernierIdEstZeroEtSansLigneLesTotauxSontNuls()
         {
             Assert.Equal(0, Devies.lastId());
             RemplirCommande();
             Devies.Add(1, "2026-11-20 08:30", "Vide", "");
-            Assert.Throws<InvalidCastException>(() => Devies.TotalHT(1));
+            Assert.Equal(0.0, Devies.TotalHT(1));
+            Assert.Equal(0.0, Devies.TotalTTC(1));
+            Assert.Equal(0.0, Devies.TotalTVA(1));
+            Assert.Equal(0.0, Commandes.TotalTTC(2));
+            Assert.Equal(0.0, Bonde.TotalTTC(1));
         }
 
         [Fact]
         public void DesPaiementsSommesPourAujourdhuiHierUnePeriodeEtParMois()
         {
             RemplirCommande();
-            Bonde.Add(1, "", "", 1);
+            Bonde.Add(1, "", "", 1, "2026-12-02 08:00");
             Executer("insert into T_Factures (idBonde, dateFacture) values (1, '2026-12-01 10:00')");
             Connecter("calranix", "shtadmin");
             Payements.Add(1, 1, 100.5, "acompte");

@@ -34,7 +34,7 @@ namespace ZalviRex.Tests
 
         private static void BonLivre()
         {
-            Bonde.Add(1, "Livraison", "Fragile", 1);
+            Bonde.Add(1, "Livraison", "Fragile", 1, "2026-12-02 08:00");
             BondePrd.Add(1, 1, 2);
             BondePrd.Add(1, 2, 3);
         }
