@@ -44,6 +44,14 @@ namespace ZalviRex.Constans
             }
         }
 
+        public int Id
+        {
+            get
+            {
+                return id;
+            }
+        }
+
         public string Role
         {
             get
@@ -96,11 +104,12 @@ namespace ZalviRex.Constans
             }
 
         }
-        public static bool Update(string username, string pass)
+        public static bool Update(int id, string username, string pass)
         {
-            SQLiteCommand cmd = new SQLiteCommand("update user set username = @username, pass = @pass ");
+            SQLiteCommand cmd = new SQLiteCommand("update T_usrs set login = @username, nom = @username, mdp = @pass where id = @id");
             cmd.Parameters.Add("@username", DbType.String).Value = username;
             cmd.Parameters.Add("@pass", DbType.String).Value = pass;
+            cmd.Parameters.Add("@id", DbType.Int32).Value = id;
             return Connection.ExecuteQuery(cmd);
 
 
@@ -138,8 +147,9 @@ namespace ZalviRex.Constans
         }
         public static void RemoveUser(string user)
         {
-            SQLiteCommand cmd = new SQLiteCommand("Delete from user where username=@username");
+            SQLiteCommand cmd = new SQLiteCommand("Delete from T_usrs where login=@username");
             cmd.Parameters.Add("@username", DbType.String).Value = user;
+            Connection.ExecuteQuery(cmd);
 
         }
 

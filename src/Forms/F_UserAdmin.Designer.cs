@@ -169,7 +169,14 @@ namespace ZalviRex.Forms
         {
             if (!string.IsNullOrEmpty(xTxtNom.Text.Trim()) && !string.IsNullOrEmpty(xTxtTele.Text.Trim()))
             {
-                User.AddUser(xTxtNom.Text.Trim(), xTxtTele.Text.Trim());
+                // After a row is picked the button reads "Modifier" and saves that account.
+                if (xBtnAjout.Text == "Modifier")
+                {
+                    User.Update(currentClient.Id, xTxtNom.Text.Trim(), xTxtTele.Text.Trim());
+                    xBtnAjout.Text = rscManager.GetString("xBtnAjout.Text");
+                }
+                else
+                    User.AddUser(xTxtNom.Text.Trim(), xTxtTele.Text.Trim());
                 aficher();
             }
             else

@@ -203,6 +203,9 @@ namespace ZalviRex.Tests
             Assert.Equal(2, User.getAllUsers().Rows.Count);
             Assert.Null(User.getUserById(3));
             Assert.Equal("2", Usrs.getusrsById(2).Role);
+            User.RemoveUser("vendeur");
+            Assert.Null(User.getUser("vendeur", "secret"));
+            Assert.NotNull(User.getUser("calranix", "shtadmin"));
 
             Assert.Null(Users.getUser());
             Users.inserDefault();

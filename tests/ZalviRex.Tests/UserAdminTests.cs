@@ -10,7 +10,7 @@ namespace ZalviRex.Tests
     public class UserAdminTests : Base
     {
         [Fact]
-        public void UnCompteAjouteEstListeChoisiEtSeConnecteCommeUtilisateurSimple()
+        public void UnCompteAjouteEstListeChoisiModifieEtSeConnecteCommeUtilisateurSimple()
         {
             Connecter("calranix", "shtadmin");
             Menu("menuUsers").PerformClick();
@@ -25,12 +25,17 @@ namespace ZalviRex.Tests
             nom.Text = "";
             Appeler(comptes, "DGV_ListClient_CellContentClick_1", grille, new DataGridViewCellEventArgs(1, ligne.Index));
             Assert.Equal("vendeur", nom.Text);
+            Champ<TextBox>(comptes, "xTxtTele").Text = "nouveau";
+            Champ<Button>(comptes, "xBtnAjout").PerformClick();
+            Assert.Equal(2, grille.Rows.Count);
+            Assert.Equal("Ajouter", Champ<Button>(comptes, "xBtnAjout").Text);
+            Assert.NotNull(User.getUser("calranix", "shtadmin"));
             Champ<Button>(comptes, "btnFermer").PerformClick();
             Assert.False(F_UserAdmin.isOpen);
 
             Menu("menuDeconnexion").PerformClick();
             Champ<TextBox>(User.frmLogin, "xTxtLogin").Text = "vendeur";
-            Champ<TextBox>(User.frmLogin, "xTxtPass").Text = "secret";
+            Champ<TextBox>(User.frmLogin, "xTxtPass").Text = "nouveau";
             Champ<Button>(User.frmLogin, "xBtnConnexion").PerformClick();
             Assert.Equal("2", User.CurentUser.Role);
             Assert.True(F_Menu.frmMenu.Visible);
