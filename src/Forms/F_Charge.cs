@@ -163,6 +163,10 @@ namespace ZalviRex.Forms
                     pic2.Image = null;
                     pic3.Image = null;
                 }
+                // A loaded photo's slot button reads "-", so it removes that photo.
+                btn1.Text = photos[0] == null ? "+" : "-";
+                btn2.Text = photos[1] == null ? "+" : "-";
+                btn3.Text = photos[2] == null ? "+" : "-";
             }
             mHeader1.Title = this.Text;
         }
@@ -174,10 +178,10 @@ namespace ZalviRex.Forms
                 string titre = xTxtTitre.Text.Trim();
                 string date = xdtpDate.Value.ToString(Constans.Parametre.dateFormat);
                 string dsc = xTxtDisc.Text.Trim();
-                // The dot is swapped for a comma before parsing with the current culture, so
-                // "12.5" is parsed as "12,5"; the keypress filter only ever lets a dot in as the
-                // separator.
-                double prix = Double.Parse(xTxtPrix.Text.Trim().ToString().Replace('.', ','));
+                // The dot is swapped for the current culture's decimal separator before parsing,
+                // so "12.5" is read as twelve and a half on a French or an English system; the
+                // keypress filter only ever lets a dot in as the separator.
+                double prix = Double.Parse(xTxtPrix.Text.Trim().ToString().Replace('.', Program.CurentSeparatorDecimal));
                 // With no supplier picked, SelectedValue is null and Convert.ToInt32 turns it into
                 // 0.
                 int idf = Convert.ToInt32(txtFourniseur.SelectedValue);
@@ -409,7 +413,8 @@ namespace ZalviRex.Forms
 
             // Tries "name_1.jpg", then "name_2.jpg" and so on until a copy succeeds, so a locked
             // or failing target moves on to the next suffix. Example: fileName "7_0" failing once
-            // is stored as "7_0_2.jpg".
+            // is stored as "7_0_2.jpg". A missing photo or a folder that cannot be written stops
+            // the loop with its error.
             bool isCopyied = false;
             int count = 1;
             while (isCopyied == false)
@@ -420,7 +425,7 @@ namespace ZalviRex.Forms
                     System.IO.File.Copy(sourceFile, destFile, true);
                     isCopyied = true;
                 }
-                catch 
+                catch (System.IO.IOException) when (System.IO.File.Exists(sourceFile))
                 {
                     count++;
                 }

@@ -1,8 +1,10 @@
 using System;
 using System.Data;
 using System.Drawing.Imaging;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using ZalviRex.Constans;
@@ -64,7 +66,7 @@ namespace ZalviRex.Tests
             Assert.Equal("Bennani Karim", Champ<ComboBox>(edition, "txtFourniseur").Text);
             Assert.NotNull(Champ<PictureBox>(edition, "pic2").Image);
             Button btn2 = Champ<Button>(edition, "btn2");
-            btn2.Text = "-";
+            Assert.Equal("-", btn2.Text);
             btn2.PerformClick();
             Champ<TextBox>(edition, "xTxtTitre").Text = "Loyer décembre";
             Champ<Button>(edition, "xBtnValider").PerformClick();
@@ -75,7 +77,7 @@ namespace ZalviRex.Tests
         }
 
         [Fact]
-        public void UnTitreVideOuUnPrixNulSontRefusesEtLesLiensOuvrentLeursEcrans()
+        public void UnTitreVideOuUnPrixNulSontRefusesUnePhotoDisparueArreteLEnregistrementEtLesLiensOuvrentLeursEcrans()
         {
             F_Charge charge = NouvelleCharge();
             Button valider = Champ<Button>(charge, "xBtnValider");
@@ -84,6 +86,25 @@ namespace ZalviRex.Tests
             Champ<TextBox>(charge, "xTxtPrix").Text = "0";
             Assert.Equal(new[] { Strings.Enter_price_message }, Messages(() => valider.PerformClick()));
             Assert.Equal(0.0, Nombre("select count(*) from T_Charges"));
+
+            // On a system whose decimal separator is a dot, with a photo deleted after it was picked.
+            Champ<TextBox>(charge, "xTxtPrix").Text = "12.5";
+            string photo = Image("c.png", 40, 30, ImageFormat.Png);
+            Champ<string[]>(charge, "photos")[0] = photo;
+            File.Delete(photo);
+            CultureInfo francais = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            Program.CurentSeparatorDecimal = '.';
+            try
+            {
+                Assert.Throws<FileNotFoundException>(() => valider.PerformClick());
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = francais;
+                Program.CurentSeparatorDecimal = ',';
+            }
+            Assert.Equal(12.5, Nombre("select prix from T_Charges"));
 
             Champ<Button>(charge, "xBtnList").PerformClick();
             Assert.True(F_ListCharge.isOpen);
