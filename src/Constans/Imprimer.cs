@@ -167,6 +167,7 @@ namespace ZalviRex.Constans
         /// </summary>
         static private void imprimer(int TypeDocumment, DataTable dtblTable, int id, string strPdfPath)
         {
+            FileStream stream = null;
             try
             {
                
@@ -248,7 +249,7 @@ namespace ZalviRex.Constans
                 // The file is opened with FileShare.None. Printing the same document twice on the
                 // same day while the first PDF is still open in a viewer fails here, and the catch
                 // shows the error.
-                var stream = new FileStream(strPdfPath, FileMode.Create, FileAccess.Write, FileShare.None);
+                stream = new FileStream(strPdfPath, FileMode.Create, FileAccess.Write, FileShare.None);
 
                 iTextSharp.text.Document doc = new iTextSharp.text.Document();
                 doc.SetPageSize(PageSize.A4);
@@ -621,6 +622,12 @@ namespace ZalviRex.Constans
             catch (Exception exp)
             {
                 MessageBox.Show(exp.Message);
+            }
+            finally
+            {
+                // Also released when an error stops the document half way.
+                if (stream != null)
+                    stream.Close();
             }
 
         }
