@@ -55,6 +55,7 @@ namespace ZalviRex.Tests
             Champ<Button>(bonde, "xBtnValider").PerformClick();
 
             Assert.Equal("Salle de bain, fin", Bonde.BondeWithId(1).Sujet);
+            Assert.Equal("2026-12-10 09:00", Bonde.BondeWithId(1).Date);
             Assert.Equal(3.0, Nombre("select sum(qte) from T_BondePrd where idBonde=1"));
             Assert.Equal(9.0, Produits.produitWithId(2).Quantite);
             Assert.Equal(0.0, Produits.produitWithId(Produits.serviceID).Quantite);
